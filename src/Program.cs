@@ -11,7 +11,7 @@ namespace HelloFriend
         static void Main(string[] args)
         {
             // Each method creates its own synthesizer and repeats these settings.
-            SpeechSynthesizer synth = new SpeechSynthesizer();
+            using SpeechSynthesizer synth = new SpeechSynthesizer();
             synth.SetOutputToDefaultAudioDevice();
             // Volume runs from 0 to 100, so this is the maximum.
             synth.Volume = 100;
@@ -44,7 +44,7 @@ namespace HelloFriend
 
         public static void GetNames()
         {
-            SpeechSynthesizer synth = new SpeechSynthesizer();
+            using SpeechSynthesizer synth = new SpeechSynthesizer();
             synth.Volume = 100;
             synth.Rate = 1;
             synth.SelectVoiceByHints(VoiceGender.Female);
@@ -120,7 +120,7 @@ namespace HelloFriend
         public static void GuessingGame()
         {
 
-            SpeechSynthesizer synth = new SpeechSynthesizer();
+            using SpeechSynthesizer synth = new SpeechSynthesizer();
             Console.Clear();
             synth.Volume = 100;
             synth.Rate = 1;
@@ -139,10 +139,9 @@ namespace HelloFriend
         public static void Steps()
         {
             //Variable declaration
-            int steps = Console.Read();
             // Five steps are needed: four spoken operations, then the reveal.
             var numberOfSteps = 5;
-            SpeechSynthesizer synth = new SpeechSynthesizer();
+            using SpeechSynthesizer synth = new SpeechSynthesizer();
             synth.Volume = 100;
             synth.Rate = 1;
             synth.SelectVoiceByHints(VoiceGender.Male);
@@ -213,7 +212,7 @@ namespace HelloFriend
             public static bool MainMenuSelect()
             {
                 Console.Clear();
-                SpeechSynthesizer synth = new SpeechSynthesizer();
+                using SpeechSynthesizer synth = new SpeechSynthesizer();
                 synth.Volume = 100;
                 synth.Rate = 1;
                 synth.SelectVoiceByHints(VoiceGender.Male);

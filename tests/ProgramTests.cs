@@ -62,9 +62,9 @@ namespace HelloFriend.Tests
         [Fact]
         public void GuessingGame_TakesFourStepsAndRevealsThree()
         {
-            // Enter for the names and the choice, then for the instructions (twice: once for
-            // ReadKey, once for Steps' Read), the four steps, the reveal and the last wait.
-            var (output, _) = Run("Ada\rLovelace\r1\r" + new string('\r', 8), terminal: true);
+            // Enter for the names and the choice, then for the instructions, the four steps, the
+            // reveal and the last wait.
+            var (output, _) = Run("Ada\rLovelace\r1\r" + new string('\r', 7), terminal: true);
 
             int at = 0;
             foreach (string expected in new[]

@@ -9,7 +9,7 @@ namespace System.Speech.Synthesis
         Female
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private VoiceGender voice;
 
@@ -39,6 +39,11 @@ namespace System.Speech.Synthesis
         public void Speak(string textToSpeak)
         {
             Console.Error.WriteLine($"[{voice}] {textToSpeak}");
+        }
+
+        // Standard error is not this stand-in's to close, so nothing is released.
+        public void Dispose()
+        {
         }
     }
 }
