@@ -24,15 +24,15 @@ namespace HelloFriend
             // that GetNames stores in static properties.
             GetNames();
 
-            string Str = "Hello " + FirstName.firstName + " " + $"{LastName.lastName} it is good to meet you. On {DateTime.Now} ";
-            Str += $"you entered your first and last name. Your first name contains ";
-            Str += $"{FirstName.firstName.Length} letters. Your last name contains ";
-            Str += $"{LastName.lastName.Length} Letters.";
+            string greeting = "Hello " + FirstName.firstName + " " + $"{LastName.lastName} it is good to meet you. On {DateTime.Now} ";
+            greeting += $"you entered your first and last name. Your first name contains ";
+            greeting += $"{FirstName.firstName.Length} letters. Your last name contains ";
+            greeting += $"{LastName.lastName.Length} Letters.";
             // This overwrites the version stored by GetNames with this one, which has no line
             // breaks.
-            Program.Str.str = Str;
+            Program.Str.str = greeting;
 
-            synth.Speak(Str);
+            synth.Speak(greeting);
             MainMenu.MainMenuSelect();
             // This keeps the console open after the menu returns.
             Console.ReadLine();
@@ -60,12 +60,12 @@ namespace HelloFriend
 
             // The \n breaks lay the text out for the console; Main builds a separate copy without
             // them for speech.
-            string Str = "Hello "  + FirstName.firstName + " " + $"{LastName.lastName} it is good to meet you. \n On {DateTime.Now} ";
-            Str += $"you entered your first and last name. \n Your first name contains ";
-            Str += $"{FirstName.firstName.Length} letters. \n Your last name containts ";
-            Str += $"{LastName.lastName.Length} letters.";
-            Program.Str.str = Str;
-            Console.Write(Str);
+            string greeting = "Hello "  + FirstName.firstName + " " + $"{LastName.lastName} it is good to meet you. \n On {DateTime.Now} ";
+            greeting += $"you entered your first and last name. \n Your first name contains ";
+            greeting += $"{FirstName.firstName.Length} letters. \n Your last name containts ";
+            greeting += $"{LastName.lastName.Length} letters.";
+            Program.Str.str = greeting;
+            Console.Write(greeting);
         }
         #endregion
 
